@@ -14,9 +14,8 @@ namespace GooglePlayGames {
         public bool authenticated { get; private set; }
 
         // Makes Play Games the active Social platform.
-        public static PlayGamesPlatform Activate() {
+        public static void Activate() {
             Social.Active = Instance;
-            return Instance;
         }
 
         public void Authenticate(Action<bool> callback) {

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace UnityEngine {
     public static class Engine {
-        public const int FrameMilliseconds = 20;
+        const int FrameMilliseconds = 20;
         internal static long milliseconds;
 
         // Runs frames for this much game time, at least one. Each frame calls Start once on each
