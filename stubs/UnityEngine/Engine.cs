@@ -27,7 +27,7 @@ namespace UnityEngine {
             }
         }
 
-        // Starts over as a new run of the game: no objects, no preferences, nobody signed in.
+        // Starts over as a new run of the game: no objects, no preferences, no active social platform.
         public static void Reset() {
             GameObject.live.Clear();
             PlayerPrefs.values.Clear();
