@@ -126,14 +126,14 @@ public class AchievementsController : MonoBehaviour {
     // Unlock the achievement - 25 bananas caught
     public void UnlockAchievement25Bananas() {
         if (Social.localUser.authenticated) {
-            // A progress of 100.0 reports the achievement as fully unlocked. The result callback
-            // is empty.
+            // A progress of 100.0 reports the achievement as fully unlocked.
             Social.ReportProgress(ACHIEVEMENT_25_BANANAS, 100.0, (bool success) => {
+                // The flag is written only once the report succeeds. A milestone reached while
+                // signed out, or whose report failed, is therefore reported again on a later check.
+                if (success) {
+                    GamePreferences.SetAchievement25Bananas(1);
+                }
             });
-
-            // The flag is written only while signed in. A milestone reached while signed out is
-            // therefore reported on a later check, once the player has signed in.
-            GamePreferences.SetAchievement25Bananas(1);
         }
     }
 
@@ -142,9 +142,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievement50Bananas() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_50_BANANAS, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievement50Bananas(1);
+                }
             });
-
-            GamePreferences.SetAchievement50Bananas(1);
         }
     }
 
@@ -153,9 +154,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievement100Bananas() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_100_BANANAS, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievement100Bananas(1);
+                }
             });
-
-            GamePreferences.SetAchievement100Bananas(1);
         }
     }
 
@@ -164,9 +166,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievement200Bananas() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_200_BANANAS, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievement200Bananas(1);
+                }
             });
-
-            GamePreferences.SetAchievement200Bananas(1);
         }
     }
 
@@ -175,9 +178,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievement1000Total() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_1000_TOTAL, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievement1000Total(1);
+                }
             });
-
-            GamePreferences.SetAchievement1000Total(1);
         }
     }
 
@@ -186,9 +190,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievement2500Total() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_2500_TOTAL, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievement2500Total(1);
+                }
             });
-
-            GamePreferences.SetAchievement2500Total(1);
         }
     }
 
@@ -197,9 +202,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievement5000Total() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_5000_TOTAL, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievement5000Total(1);
+                }
             });
-
-            GamePreferences.SetAchievement5000Total(1);
         }
     }
 
@@ -208,9 +214,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievement10000Total() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_10000_TOTAL, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievement10000Total(1);
+                }
             });
-
-            GamePreferences.SetAchievement10000Total(1);
         }
     }
 
@@ -219,9 +226,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievement10Spikes() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_10_SPIKES, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievement10Spikes(1);
+                }
             });
-
-            GamePreferences.SetAchievement10Spikes(1);
         }
     }
 
@@ -230,9 +238,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievement50Spikes() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_50_SPIKES, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievement50Spikes(1);
+                }
             });
-
-            GamePreferences.SetAchievement50Spikes(1);
         }
     }
 
@@ -241,9 +250,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievement100Spikes() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_100_SPIKES, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievement100Spikes(1);
+                }
             });
-
-            GamePreferences.SetAchievement100Spikes(1);
         }
     }
 
@@ -252,9 +262,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievementNoBananas() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_NO_BANANAS, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievementNoBananas(1);
+                }
             });
-
-            GamePreferences.SetAchievementNoBananas(1);
         }
     }
 
@@ -263,9 +274,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievementSpiky() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_SPIKY, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievementSpiky(1);
+                }
             });
-
-            GamePreferences.SetAchievementSpiky(1);
         }
     }
 
@@ -274,9 +286,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievementMonkeyPlayer() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_MONKEY_PLAYER, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievementMonkeyPlayer(1);
+                }
             });
-
-            GamePreferences.SetAchievementMonkeyPlayer(1);
         }
     }
 
@@ -285,9 +298,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievementMonkeyEnthusiast() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_MONKEY_ENTHUSIAST, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievementMonkeyEnthusiast(1);
+                }
             });
-
-            GamePreferences.SetAchievementMonkeyEnthusiast(1);
         }
     }
 
@@ -296,9 +310,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievementMonkeyFan() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_MONKEY_FAN, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievementMonkeyFan(1);
+                }
             });
-
-            GamePreferences.SetAchievementMonkeyFan(1);
         }
     }
 
@@ -307,9 +322,10 @@ public class AchievementsController : MonoBehaviour {
     public void UnlockAchievementMonkeyAddicted() {
         if (Social.localUser.authenticated) {
             Social.ReportProgress(ACHIEVEMENT_MONKEY_ADDICTED, 100.0, (bool success) => {
+                if (success) {
+                    GamePreferences.SetAchievementMonkeyAddicted(1);
+                }
             });
-
-            GamePreferences.SetAchievementMonkeyAddicted(1);
         }
     }
 

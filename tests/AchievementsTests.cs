@@ -1,4 +1,7 @@
 using System;
+using GooglePlayGames;
+using UnityEngine;
+using UnityEngine.SocialPlatforms;
 using Xunit;
 
 public class AchievementsTests : SceneTest {
@@ -65,5 +68,31 @@ public class AchievementsTests : SceneTest {
         Assert.True(achievements.IsUserAuthenticated());
         Assert.Equal(1, GamePreferences.GetAchievementMonkeyPlayer());
         Assert.Contains(Output.Split('\n'), line => line.StartsWith("Play Games achievements: ") && line.Contains("<ACHIEVEMENT_MONKEY_PLAYER_ID>"));
+    }
+
+    [Fact]
+    public void AFailedReportIsNotFlaggedAndIsReportedAgainOnTheNextCheck() {
+        GameScene.Open();
+        Social.Active = new OfflinePlatform();
+        AchievementsController.instance.CheckSpikeAchievements(10);
+        Assert.Equal(0, GamePreferences.GetAchievement10Spikes());
+
+        PlayGamesPlatform.Activate();
+        AchievementsController.instance.CheckSpikeAchievements(10);
+        Assert.Equal((1, 1), (Lines("unlocked <ACHIEVEMENT_10_SPIKES_ID>"), GamePreferences.GetAchievement10Spikes()));
+    }
+
+    // Signed in, but every report fails, as while offline
+    class OfflinePlatform : ISocialPlatform, ILocalUser {
+        public ILocalUser localUser => this;
+        public bool authenticated => true;
+
+        public void Authenticate(Action<bool> callback) {
+            callback(true);
+        }
+
+        public void ReportProgress(string achievementID, double progress, Action<bool> callback) {
+            callback(false);
+        }
     }
 }
