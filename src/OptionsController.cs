@@ -106,9 +106,7 @@ public class OptionsController : MonoBehaviour {
     // Refresh the Login button
     public void RefreshLoginButton() {
         
-		bool logginAuth = AchievementsController.instance.IsUserAuthenticated();
-        
-		if (logginAuth) {
+		if (AchievementsController.instance.IsUserAuthenticated()) {
             // GetComponentInChildren checks the button's own GameObject first, so the icon goes on
             // the first Image found there.
             loginButton.GetComponentInChildren<Image>().sprite = loginIcons[0];
