@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
-using GooglePlayGames.BasicApi.SavedGame;
 using GooglePlayGames;
 
 /// <summary>

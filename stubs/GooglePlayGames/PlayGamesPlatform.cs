@@ -45,9 +45,3 @@ namespace GooglePlayGames {
         }
     }
 }
-
-namespace GooglePlayGames.BasicApi.SavedGame {
-    // Only the namespace is used (AchievementsController.cs names it); saved games are not used.
-    public interface ISavedGameClient {
-    }
-}
